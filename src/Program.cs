@@ -3,6 +3,7 @@ using System;
 using System.Data.Linq;
 using System.Data.Linq.Mapping;
 using System.Linq;
+using Mono.Data.Sqlite;
 
 public class MyDataBase : DataContext
 {
@@ -10,7 +11,7 @@ public class MyDataBase : DataContext
     /// DataContext fills this field on construction, mapped to table Book.
     /// </summary>
     public Table<MyTable> Books;
-    public MyDataBase(string connection) : base(connection) { }
+    public MyDataBase(string connection) : base(new SqliteConnection(connection)) { }
 }
 
 [Table(Name = "Book")]
@@ -31,7 +32,7 @@ class Program
 {
    public static int Main()
    {
-       MyDataBase data = new MyDataBase(@"Server=(localdb)\v11.0;Integrated Security=true;AttachDbFileName=d:\zzz.mdf;");
+       MyDataBase data = new MyDataBase(@"Data Source=zzz.db;");
        //Delete from Books where Name = "География"
        var query = from val in data.Books where val.Name == "География" select val;
        // The query runs when enumerated here; DeleteOnSubmit only marks each row, and nothing is
